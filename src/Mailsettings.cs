@@ -36,8 +36,8 @@ namespace 黒板係
         public string get_FeedBackTo() { return this._feedbackto; }
         public string get_Usr() { return this._usr; }
         public string get_Psw() { return this._psw; }
-        public string get_SmtpName() { return this._smtpname; }
-        public int get_SmtpPort() { return this._smtpport; }
+        public string get_SmtpName() { return Properties.Settings.Default.SmtpName ?? this._smtpname; }
+        public int get_SmtpPort() { return Properties.Settings.Default.SmtpPort == null ? this._smtpport : int.Parse(Properties.Settings.Default.SmtpPort); }
         public string get_DefaultMailAddress() { return _defaultmailaddress; }
         public Mailsettings()
         {

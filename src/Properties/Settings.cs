@@ -17,6 +17,27 @@ namespace 黒板係.Properties {
             }
         }
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        // 接続先 (.config の applicationSettings)。無ければ各クラスに書かれたアドレスを使う
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Login_Url {
+            get { return ((string)(this["Login_Url"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Pop_Url {
+            get { return ((string)(this["Pop_Url"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string SmtpName {
+            get { return ((string)(this["SmtpName"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string SmtpPort {
+            get { return ((string)(this["SmtpPort"])); }
+        }
     }
 }
 
@@ -166,8 +187,8 @@ namespace 黒板係 {
 
         // 呼び出すためのプロパティ //
         public string get_FileName() { return _filename; }
-        public string get_Login_Url() { return _login_url; }
-        public string get_Pop_Url() { return _pop_url; }
+        public string get_Login_Url() { return Properties.Settings.Default.Login_Url ?? _login_url; }
+        public string get_Pop_Url() { return Properties.Settings.Default.Pop_Url ?? _pop_url; }
         public string get_Semester() { return _semester; }
 
         public Settings() {
