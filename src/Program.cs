@@ -13,7 +13,12 @@ namespace 黒板係
         [STAThread]
         static void Main()
         {
-            Application.Run(new Main());
+            Main main = new Main();
+            // Under Mono a main form that is disabled before Application.Run (the designer starts
+            // Main disabled) keeps ignoring the mouse after it is enabled again inside the loop.
+            // Enabling it here, before the loop, lets load_timer_Tick's own enabling take effect.
+            main.Enabled = true;
+            Application.Run(main);
         }
     }
 }
