@@ -18,7 +18,30 @@ namespace Tests
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         public static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
-        public static void Click(object form, string field) { Get<ToolStripItem>(form, field).PerformClick(); }
+        public static void Click(object form, string field)
+        {
+            ToolStripItem item = Get<ToolStripItem>(form, field);
+            // A menu item is clicked in its open menu, as a person would open it first.
+            ToolStripDropDownItem menu = item.OwnerItem as ToolStripDropDownItem;
+            if (menu != null) menu.ShowDropDown();
+            item.PerformClick();
+        }
+
+        /// <summary>
+        /// Acts once on the first visible form of type T, from inside whatever modal loop shows it.
+        /// </summary>
+        public static void OnShown<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Enabled);
+                if (form == null) return;
+                t.Dispose();
+                act(form);
+            };
+            t.Start();
+        }
 
         /// <summary>Pumps messages until the condition holds or the seconds run out.</summary>
         public static bool Until(Func<bool> done, int seconds)
@@ -79,7 +102,7 @@ assessment | C102 | アンケート | 2099/12/01 09:00 | 2099/12/08 09:00 | | ne
             Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
             黒板係.Properties.Settings.Default["Login_Url"] = "http://127.0.0.1:18080/gartatix/index.jsp";
             黒板係.Properties.Settings.Default["Pop_Url"] = "http://127.0.0.1:18080/webct/urw/lc35964.tp0/populateMyWebCT.dowebct";
-            黒板係.Properties.Settings.Default["SmtpName"] = "127.0.0.1";
+            黒板係.Properties.Settings.Default["SmtpName"] = "localhost";
             黒板係.Properties.Settings.Default["SmtpPort"] = "18025";
             dataFile = Path.Combine(folder, "site.txt");
             File.WriteAllText(dataFile, Data);
@@ -96,12 +119,14 @@ assessment | C102 | アンケート | 2099/12/01 09:00 | 2099/12/08 09:00 | | ne
 
         protected void StopSiteNow() { StopStub(site); }
 
+        internal static readonly string Stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WithSite).Assembly.Location), "../../../stubs"));
+
         /// <summary>Starts a stand-in from stubs/ and waits for its first line.</summary>
         internal static Process StartStub(string path, string args, string ready)
         {
-            string stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WithSite).Assembly.Location), "../../../stubs"));
+            string stubs = Stubs;
             bool exe = path.EndsWith(".exe");
-            ProcessStartInfo psi = new ProcessStartInfo(exe ? "mono" : "python3", Path.Combine(stubs, path) + " " + args);
+            ProcessStartInfo psi = new ProcessStartInfo(exe ? "mono" : "/usr/bin/python3", Path.Combine(stubs, path) + " " + args);
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             Process p = Process.Start(psi);
@@ -129,15 +154,8 @@ assessment | C102 | アンケート | 2099/12/01 09:00 | 2099/12/08 09:00 | | ne
         /// </summary>
         internal static 黒板係.Main StartMain()
         {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                黒板係.Login login = Application.OpenForms.OfType<黒板係.Login>().FirstOrDefault();
-                if (login != null && login.Visible && login.Enabled) SignIn(login, "taro", "secret");
-            };
-            t.Start();
+            UI.OnShown<黒板係.Login>(login => SignIn(login, "taro", "secret"));
             黒板係.Main main = new 黒板係.Main();
-            t.Dispose();
             Assert.IsTrue(UI.Until(() => main.Enabled && main.notifyIcon1.Visible, 60), "startup did not finish");
             return main;
         }
