@@ -107,6 +107,9 @@ namespace 黒板係
                 // The new settings take effect only through this restart. The two popups are
                 // disposed first so they do not remain after the process is replaced.
                 Application.Restart();
+                // Under Mono the quit message that Restart posts ends only this dialog's loop, and
+                // the old process would stay on with no window; the new one has started by now.
+                Environment.Exit(0);
             }
             catch
             {
