@@ -829,8 +829,10 @@ namespace 黒板係
 
                     // The timeout is the refresh interval in milliseconds. For example, Reflesh =
                     // 5 gives 5 * 60 * 1000 = 300000.
-                    notifyIcon1.ShowBalloonTip(settings.Reflesh * 60 * 1000);
-                    mini.notifyIcon1.ShowBalloonTip(settings.Reflesh * 60 * 1000);
+                    // Only the icon that is in the tray shows its balloon, as on Windows; Mono would
+                    // show a hidden icon's balloon too, and the mini's needs the mini mode's owner.
+                    if (notifyIcon1.Visible) notifyIcon1.ShowBalloonTip(settings.Reflesh * 60 * 1000);
+                    if (mini.notifyIcon1.Visible) mini.notifyIcon1.ShowBalloonTip(settings.Reflesh * 60 * 1000);
 
                     break;
                 //新着アイコンポップアップ
