@@ -124,6 +124,18 @@ namespace Tests
         }
 
         [Test]
+        public void ForwardingWithOnlyAssessmentsHasOnlyTheirLine()
+        {
+            Mailsettings m = new Mailsettings().load_Mailsettings();
+            m.To = "taro@mail.example";
+            m.Save_Mailsettings(m);
+
+            new Mail().submit_mail(false, true, 0, 2);
+
+            Assert.AreEqual(Tuple.Create("taro@mail.example", "黒板係 - 新着通知", "新着のアセスメントが2件あります。"), Mails().Single());
+        }
+
+        [Test]
         public void FeedbackGoesToTheFeedbackAddress()
         {
             Feedback fb = new Feedback();

@@ -18,6 +18,9 @@ namespace Tests
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         public static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
+
+        /// <summary>Runs an event handler that has no Perform method (link labels, the tray icon).</summary>
+        public static void Raise(object o, string handler) { o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, null }); }
         public static void Click(object form, string field)
         {
             ToolStripItem item = Get<ToolStripItem>(form, field);

@@ -69,6 +69,7 @@ class Site
             }
             return LoginPage();
         }
+        if (page == "index.jsp") return LoginPage();
         Cookie c = req.Cookies["session"];
         string me = null;
         if (c != null) lock (sessions) sessions.TryGetValue(c.Value, out me);
