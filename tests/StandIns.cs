@@ -92,7 +92,7 @@ course | taro | C101 | GARTATIX__2026_後期_情報処理 | 課題 メール
 course | taro | C102 | GARTATIX__2026_後期_英語 | アセスメント
 kadai | C101 | レポート1 | 2026/12/01 09:00 | 2099/01/20 17:00 | 第1章 | unread
 kadai | C101 | レポート2 | 2026/12/01 09:00 | 2000/12/19 17:00 | | read
-assessment | C102 | 小テスト1 | 2000/12/01 09:00 | | take.dowebct?id=Q1 | new
+assessment | C102 | 小テスト1 | 2026/12/01 09:00 | | take.dowebct?id=Q1 | new
 assessment | C102 | アンケート | 2099/12/01 09:00 | 2099/12/08 09:00 | | new
 ";
         Process site;
