@@ -358,8 +358,8 @@ namespace 黒板係
             kadai_bold = 0;
             try
             {
-                // Each list re-fetches the top page, because the parser's course list is replaced
-                // by the per-course parse below.
+                // Each list re-fetches the top page; the per-course parse below keeps the parser's
+                // course list, which this loop walks.
                 ParseContents();
 
                 //ノーデータ処理
