@@ -122,14 +122,11 @@ assessment | C102 | アンケート | 2099/12/01 09:00 | 2099/12/08 09:00 | | ne
 
         protected void StopSiteNow() { StopStub(site); }
 
-        internal static readonly string Stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WithSite).Assembly.Location), "../../../stubs"));
-
         /// <summary>Starts a stand-in from stubs/ and waits for its first line.</summary>
         internal static Process StartStub(string path, string args, string ready)
         {
-            string stubs = Stubs;
-            bool exe = path.EndsWith(".exe");
-            ProcessStartInfo psi = new ProcessStartInfo(exe ? "mono" : "/usr/bin/python3", Path.Combine(stubs, path) + " " + args);
+            string stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WithSite).Assembly.Location), "../../../stubs"));
+            ProcessStartInfo psi = new ProcessStartInfo(path.EndsWith(".exe") ? "mono" : "/usr/bin/python3", Path.Combine(stubs, path) + " " + args);
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             Process p = Process.Start(psi);
