@@ -107,6 +107,9 @@ namespace 黒板係
         {
             //隠したり最小化するとき用
             load_timer.Enabled = false;
+            // Disabled again here, inside the message loop, so that Mono refuses clicks during
+            // the startup refresh (see Program.Main).
+            this.Enabled = false;
 
             //ロード画面
             wait = new Wait();
@@ -197,7 +200,7 @@ namespace 黒板係
 
                 Activate();
 
-                // The form stays disabled from the designer until startup completes.
+                // The form stays disabled until startup completes.
                 this.Enabled = true;
             }
             catch (Exception er)

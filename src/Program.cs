@@ -16,7 +16,8 @@ namespace 黒板係
             Main main = new Main();
             // Under Mono a main form that is disabled before Application.Run (the designer starts
             // Main disabled) keeps ignoring the mouse after it is enabled again inside the loop.
-            // Enabling it here, before the loop, lets load_timer_Tick's own enabling take effect.
+            // Enabling it here, before the loop, lets load_timer_Tick disable it again inside the
+            // loop for the startup refresh, and enable it when startup completes.
             main.Enabled = true;
             Application.Run(main);
         }

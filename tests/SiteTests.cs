@@ -64,9 +64,12 @@ namespace Tests
         [Test]
         public void StartupListsTheSiteAndARefreshNoticesANewAssignment()
         {
+            bool clickableDuringStartup = true;
+            UI.OnShown<Wait>(wait => clickableDuringStartup = wait.Owner.Enabled);
             Main main = StartMain();
             try
             {
+                Assert.IsFalse(clickableDuringStartup, "the main window took clicks during the startup refresh");
                 Assert.AreEqual("新着アイコン情報 - 2", UI.Get<TabPage>(main, "status_tabPage").Text);
                 // レポート2 is past due and read; the assessment without a link is not listed.
                 Assert.AreEqual("課題 - 2 (1)", main.Kadai_tabPage.Text);

@@ -156,6 +156,7 @@ assessment | C102 | アンケート | 2099/12/01 09:00 | 2099/12/08 09:00 | | ne
         {
             UI.OnShown<黒板係.Login>(login => SignIn(login, "taro", "secret"));
             黒板係.Main main = new 黒板係.Main();
+            main.Enabled = true; // as Program does before Application.Run
             Assert.IsTrue(UI.Until(() => main.Enabled && main.notifyIcon1.Visible, 60), "startup did not finish");
             return main;
         }
