@@ -348,6 +348,10 @@ namespace 黒板係
                 wait.Dispose();
 
                 Application.Restart();
+                // Under Mono the old process would carry on after Restart; here and in the two list
+                // fetches below it leaves, with its tray icon hidden first, so only the new one runs.
+                notifyIcon1.Visible = false;
+                Environment.Exit(0);
             }
 
         }
@@ -487,6 +491,8 @@ namespace 黒板係
                 wait.Dispose();
 
                 Application.Restart();
+                notifyIcon1.Visible = false;
+                Environment.Exit(0);
             }
 
 
@@ -604,6 +610,8 @@ namespace 黒板係
                 wait.Dispose();
 
                 Application.Restart();
+                notifyIcon1.Visible = false;
+                Environment.Exit(0);
             }
 
         }

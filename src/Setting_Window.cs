@@ -102,10 +102,11 @@ namespace 黒板係
 
                 MessageBox.Show("設定の保存に成功しました。\n設定を適用するため再起動します。", "黒板係 - 再起動", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
+                ((Main)Owner).mini.Dispose();
                 ((Main)Owner).pop.Dispose();
                 ((Main)Owner).popgra.Dispose();
-                // The new settings take effect only through this restart. The two popups are
-                // disposed first so they do not remain after the process is replaced.
+                // The new settings take effect only through this restart. The mini window and the
+                // two popups are disposed first so they do not remain after the process is replaced.
                 Application.Restart();
                 // Under Mono the quit message that Restart posts ends only this dialog's loop, and
                 // the old process would stay on with no window; the new one has started by now.
