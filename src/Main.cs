@@ -262,6 +262,12 @@ namespace 黒板係
                     Hide();
                 }
             }
+            // Under Mono, Show() on a form hidden while minimized raises Resize while it still
+            // reads Minimized, which hides it again; the restore to Normal that follows shows it.
+            else if (!Visible)
+            {
+                Show();
+            }
         }
 
 
