@@ -87,6 +87,7 @@ namespace 黒板係
             {
                 timer1.Enabled = false;
                 time = 0;
+                button_login.Text = "ログイン";
                 MessageBox.Show("BlackBoardシステムに接続できません。\r\nインターネットに接続しているか、もしくは\r\nシステムが稼動しているかを確認してください。", "黒板係 - ログインエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Enabled = true;
             }

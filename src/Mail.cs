@@ -118,10 +118,12 @@ namespace 黒板係
             Msetting.Subject = fsubject;
             Msetting.Body = fbody;
             Msetting.Save_Mailsettings(Msetting);
-            // The thanks message is shown after this call whatever it returns; on failure SendMail
-            // has already shown its own warning.
-            SendMail(true);
-            MessageBox.Show("貴重なご意見ありがとうございました", "送信完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // The thanks message is shown only after a successful send; on failure SendMail has
+            // already shown its own warning.
+            if (SendMail(true))
+            {
+                MessageBox.Show("貴重なご意見ありがとうございました", "送信完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         public void submit_mail(bool kadai_flag, bool assesment_flag, int kadai_num,int assesment_num)

@@ -50,17 +50,23 @@ namespace 黒板係
         {
             //宛先アドレスを暗号化
             mailsettings.To = EncryptString(mailsettings.To, key);
-            //シリアライザ, シリアライズするクラスの型を指定
-            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Mailsettings));
-            
-            //ストリーム
-            System.IO.TextWriter writer = new System.IO.StreamWriter(_filename);
-            //シリアル化し、XMLファイルに保存する
-            serializer.Serialize(writer, mailsettings);
-            //ストリームを閉じる
-            writer.Close();
-            //宛先アドレスを元に戻す
-            mailsettings.To = DecryptString(mailsettings.To, key);
+            try
+            {
+                //シリアライザ, シリアライズするクラスの型を指定
+                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Mailsettings));
+
+                //ストリーム
+                System.IO.TextWriter writer = new System.IO.StreamWriter(_filename);
+                //シリアル化し、XMLファイルに保存する
+                serializer.Serialize(writer, mailsettings);
+                //ストリームを閉じる
+                writer.Close();
+            }
+            finally
+            {
+                //宛先アドレスを元に戻す
+                mailsettings.To = DecryptString(mailsettings.To, key);
+            }
         }
 
         /// <summary>
@@ -73,10 +79,16 @@ namespace 黒板係
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Mailsettings));
             //ストリーム
             System.IO.TextReader reader = new System.IO.StreamReader(_filename);
-            //XMLファイルから読み込み、デシリアライズする    
-            mailsettings = (Mailsettings)serializer.Deserialize(reader);
-            //ストリームを閉じる
-            reader.Close();
+            try
+            {
+                //XMLファイルから読み込み、デシリアライズする    
+                mailsettings = (Mailsettings)serializer.Deserialize(reader);
+            }
+            finally
+            {
+                //ストリームを閉じる
+                reader.Close();
+            }
 
             //宛先アドレスを復号化
             mailsettings.To = DecryptString(mailsettings.To, key);

@@ -191,10 +191,10 @@ namespace 黒板係
                 notifyIcon1.Visible = true;
 
                 //起動時新規通知状態変更
-                if (settings.CheckNewFlag == true && settings.PopupType == 1)
+                if ((new_kadai_flag || new_assesment_flag) && settings.CheckNewFlag == true && settings.PopupType == 1)
                 {
                     // With balloon alerts, the balloon is shown again at startup using the counts
-                    // Check_new set during the refresh above.
+                    // Check_new set during the refresh above, when they rose.
                     newly_display();
                 }
 
@@ -222,13 +222,16 @@ namespace 黒板係
             {
                 settings.Save_Settings(settings);
 
-                position.ScreenH = this.Size.Height;
-                position.ScreenW = this.Size.Width;
-                position.PosX = this.Location.X;
-                position.PosY = this.Location.Y;
+                // A minimized form reports its icon's place and size, so the bounds it is restored
+                // to are kept instead.
+                Rectangle bounds = (this.WindowState == FormWindowState.Minimized) ? this.RestoreBounds : this.Bounds;
+                position.ScreenH = bounds.Height;
+                position.ScreenW = bounds.Width;
+                position.PosX = bounds.X;
+                position.PosY = bounds.Y;
                 
                 // Only Maximized is remembered as a flag. The stored size and location are
-                // whatever the form reports at close.
+                // whatever the form reports at close, or its restored bounds when minimized.
                 switch (this.WindowState)
                 {
                     case FormWindowState.Maximized:
@@ -376,6 +379,11 @@ namespace 黒板係
                 ParseContents();
 
                 //ノーデータ処理
+                // The rows' new-item bitmaps are released before the rows go.
+                foreach (DataGridViewRow r in Kadai_dataGridView.Rows)
+                {
+                    if (r.Cells[0].Value != null) ((Bitmap)r.Cells[0].Value).Dispose();
+                }
                 Kadai_dataGridView.Rows.Clear();
 
                 //プログレスバー最大値決定
@@ -515,6 +523,10 @@ namespace 黒板係
             {
                 ParseContents();
 
+                foreach (DataGridViewRow r in Assesment_dataGridView.Rows)
+                {
+                    if (r.Cells[0].Value != null) ((Bitmap)r.Cells[0].Value).Dispose();
+                }
                 Assesment_dataGridView.Rows.Clear();
 
                 Assesment_progressBar.Maximum = ps.GetCourseNumber();
@@ -628,6 +640,14 @@ namespace 黒板係
         /// </summary>
         public void reflesh()
         {
+            //開いているTabを格納
+            TabPage tb = tabControl.SelectedTab;
+
+            //ミニ・通常モードのタイトル・アイコンバーンを取得
+            string title = this.Text;
+            // The titles are saved so they can be restored after the temporary "更新中" texts.
+            string title_mini = mini.Text;
+
             //一応エラー対策
             try
             {
@@ -639,14 +659,6 @@ namespace 黒板係
                 //title、アイコンバーン
                 notifyIcon1.Icon = reflesh_notifyIcon.Icon;
                 mini.notifyIcon1.Icon = reflesh_notifyIcon.Icon;
-
-                //開いているTabを格納
-                TabPage tb = tabControl.SelectedTab;
-
-                //ミニ・通常モードのタイトル・アイコンバーンを取得
-                string title = this.Text;
-                // The titles are saved so they can be restored after the temporary "更新中" texts.
-                string title_mini = mini.Text;
 
                 text_change("黒板係 - 更新中");
 
@@ -697,13 +709,20 @@ namespace 黒板係
                 // Check_new must run after both lists are rebuilt, because it compares the new
                 // unread counts with the stored ones.
                 Check_new();
+
+                mini.setText(kadai_total, kadai_bold, Assesment_total, Assesment_bold);
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "黒板係 - エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // A failed refresh leaves the windows usable as a finished one does.
                 //更新中ラベルを戻す
                 steel_panel1.SendToBack();
                 steel_panel2.SendToBack();
                 tabControl.SelectedTab = tb;
-
-
-                mini.setText(kadai_total, kadai_bold, Assesment_total, Assesment_bold);
 
                 notifyIcon1.Icon = kokuban_notifyIcon.Icon;
                 mini.notifyIcon1.Icon = kokuban_notifyIcon.Icon;
@@ -712,9 +731,7 @@ namespace 黒板係
                 mini.Text = title_mini;
                 notifyIcon1.Text = title;
                 mini.notifyIcon1.Text = title_mini;
-
             }
-            catch { }
         }
 
         private void text_change(string title)

@@ -25,8 +25,8 @@ namespace 黒板係
             int this_x;
             int this_y;
             Rectangle r = Screen.PrimaryScreen.WorkingArea;
-            this_x = r.Width - this_width;
-            this_y = Screen.PrimaryScreen.WorkingArea.Height - this_height;
+            this_x = r.Right - this_width;
+            this_y = Screen.PrimaryScreen.WorkingArea.Bottom - this_height;
             this.Location = new System.Drawing.Point(this_x, this_y);
             InitializeComponent();
         }

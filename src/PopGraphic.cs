@@ -18,8 +18,8 @@ namespace 黒板係
             // this_width and this_height are set by field initializers before this constructor
             // body runs, so the position can be computed before InitializeComponent.
             int x, y;
-            x = Screen.PrimaryScreen.WorkingArea.Width - this_width - 170;//画面サイズ-ウィンドウサイズ-余白
-            y = Screen.PrimaryScreen.WorkingArea.Height - this_height;
+            x = Screen.PrimaryScreen.WorkingArea.Right - this_width - 170;//画面サイズ-ウィンドウサイズ-余白
+            y = Screen.PrimaryScreen.WorkingArea.Bottom - this_height;
             Location = new Point(x, y);
 
             InitializeComponent();
@@ -53,8 +53,8 @@ namespace 黒板係
             // Recomputed on every call, so a change in the working area since construction is
             // taken into account.
             int x, y;
-            x = Screen.PrimaryScreen.WorkingArea.Width - this_width - 170;//スクリーンサイズ - ウィンドウサイズ - 余白
-            y = Screen.PrimaryScreen.WorkingArea.Height - this_height;
+            x = Screen.PrimaryScreen.WorkingArea.Right - this_width - 170;//スクリーンサイズ - ウィンドウサイズ - 余白
+            y = Screen.PrimaryScreen.WorkingArea.Bottom - this_height;
 
             Location = new Point(x, y);
         }
@@ -93,9 +93,13 @@ namespace 黒板係
         {
             // Closing only hides the form, so the same instance can be shown again after the next
             // SetAll.
-            e.Cancel = true;
-            this.RemoveOwnedForm(this);
-            this.Visible = false;
+            // When the owner or the application closes, the close goes on.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.RemoveOwnedForm(this);
+                this.Visible = false;
+            }
         }
 
         protected override void WndProc(ref System.Windows.Forms.Message m) //フォームが移動できる関数
@@ -118,8 +122,6 @@ namespace 黒板係
                         
                 }
             }
-            base.WndProc(ref m);
-
             base.WndProc(ref m);
             // After the base has handled the message, a result of 1 for message 0x0084 is replaced
             // with HTCAPTION, so Windows treats a press on the form body like a press on a title

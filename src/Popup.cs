@@ -33,8 +33,8 @@ namespace 黒板係
             int x, y;
             // Example: a 1920 by 1040 working area and height 80 give x = 1920 - 185 - 170 = 1565
             // and y = 1040 - 80 = 960.
-            x = Screen.PrimaryScreen.WorkingArea.Width - this_width - 170;//画面サイズ-ウィンドウサイズ-余白
-            y = Screen.PrimaryScreen.WorkingArea.Height - height;
+            x = Screen.PrimaryScreen.WorkingArea.Right - this_width - 170;//画面サイズ-ウィンドウサイズ-余白
+            y = Screen.PrimaryScreen.WorkingArea.Bottom - height;
             Location = new Point(x, y);
         }
 
@@ -112,9 +112,13 @@ namespace 黒板係
         {
             // Cancelling the close and hiding instead keeps the form and its labels alive for the
             // next SetAll.
-            e.Cancel = true;
-            this.RemoveOwnedForm(this);
-            this.Visible = false;
+            // When the owner or the application closes, the close goes on.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.RemoveOwnedForm(this);
+                this.Visible = false;
+            }
         }
     }
 

@@ -353,8 +353,8 @@ namespace 黒板係
             Mail mail = new Mail();
             if (mail_forward_checkBox.Checked == true)
             {
-                // sendflag is not cleared when the address text changes, so an earlier successful
-                // test also covers an address edited afterwards.
+                // sendflag is cleared when the address text changes, so an earlier successful test
+                // covers only the address it was sent to.
                 if (sendflag == true)
                 {
                     msettings.MailForwarding = true;
@@ -514,6 +514,8 @@ namespace 黒板係
         private void mail_to_textBox_TextChanged(object sender, EventArgs e)
         {
             save_button.Enabled = true;
+            // A changed address has not been tested yet.
+            sendflag = false;
         }
 
         /// <summary>

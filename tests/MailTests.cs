@@ -63,7 +63,7 @@ namespace Tests
     public class MailTests : WithMail
     {
         [Test]
-        public void SettingsWindowTestMailChecksTheAddressThenSends_AndCancelRestoresRefresh()
+        public void SettingsWindowTestMailChecksTheAddressThenSends_SavingRetestsAChangedOne_AndCancelRestoresRefresh()
         {
             Main main = StartMain();
             try
@@ -76,14 +76,20 @@ namespace Tests
                     UI.Get<Button>(w, "mail_test_button").PerformClick();
                     UI.Get<TextBox>(w, "mail_to_textBox").Text = "taro@mail.example";
                     UI.Get<Button>(w, "mail_test_button").PerformClick();
+                    // An address changed after its test is tested when saved (the mail part of 保存,
+                    // which then restarts the program).
+                    UI.Get<TextBox>(w, "mail_to_textBox").Text = "jiro@mail.example";
+                    UI.Call(w, "mail_save");
                     UI.Get<Button>(w, "exit_button").PerformClick();
                 });
                 UI.Click(main, "設定ToolStripMenuItem");
 
                 StringAssert.StartsWith("不正なメールアドレス: ", boxes.Seen[0]);
                 StringAssert.StartsWith("テストメール送信完了: ", boxes.Seen[1]);
-                Assert.AreEqual(1, Mails().Length);
+                Assert.AreEqual(2, Mails().Length);
                 Assert.AreEqual(Tuple.Create("taro@mail.example", "黒板係 - テストメール", "テストメールです。"), Mails()[0]);
+                Assert.AreEqual("jiro@mail.example", Mails()[1].Item1);
+                Assert.AreEqual("jiro@mail.example", new Mailsettings().load_Mailsettings().To);
                 Assert.IsTrue(main.reflesh_timer.Enabled);
                 Assert.IsTrue(main.notifyIcon1.Visible);
             }

@@ -77,6 +77,31 @@ namespace Tests
         }
 
         [Test]
+        public void GraphicPopupTakesEachMessageOnce_AndNeitherPopupKeepsItsOwnerOpen()
+        {
+            Main main = Refreshed(2, NewAssignment);
+            try
+            {
+                Assert.IsTrue(main.popgra.Visible);
+                int closings = 0;
+                main.popgra.FormClosing += (s, e) => closings++;
+                Message close = Message.Create(main.popgra.Handle, 0x0010, IntPtr.Zero, IntPtr.Zero); // WM_CLOSE
+                UI.Call(main.popgra, "WndProc", close);
+                Assert.AreEqual(1, closings);
+                Assert.IsFalse(main.popgra.Visible);
+
+                // Application.Exit, which a failed startup calls, asks every form to close.
+                foreach (Form popup in new Form[] { main.pop, main.popgra })
+                {
+                    FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    UI.Call(popup, "Popup_FormClosing", null, exit);
+                    Assert.IsFalse(exit.Cancel);
+                }
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Test]
         public void FewerUnreadItemsRaiseNoNotice()
         {
             Main main = StartMain();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
 using 黒板係;
@@ -91,6 +92,29 @@ namespace Tests
                 Assert.IsTrue(main.popgra.Visible);
                 Assert.AreEqual("新着の課題が1件あります", UI.Get<LinkLabel>(main.popgra, "Kadai_linkLabel").Text);
                 Assert.AreEqual(2, new Settings().load_Settings().Before_Kadai_Bold);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Test]
+        public void AFailedRefreshIsToldAndLeavesTheWindowsUsable()
+        {
+            Main main = StartMain();
+            try
+            {
+                // The settings file cannot be written, so Check_new fails at the end of the refresh.
+                File.Delete(new Settings().get_FileName());
+                Directory.CreateDirectory(new Settings().get_FileName());
+                UI.Click(main, "reflesh_toolStripButton");
+
+                StringAssert.StartsWith("黒板係 - エラー: ", boxes.Seen.Single());
+                Assert.AreSame(UI.Get<NotifyIcon>(main, "kokuban_notifyIcon").Icon, main.notifyIcon1.Icon);
+                Assert.AreEqual("黒板係 - Vista", main.Text);
+                Assert.IsTrue(main.mini.Enabled);
+                Assert.AreEqual(0, main.Kadai_tabPage.Controls.GetChildIndex(UI.Get<DataGridView>(main, "Kadai_dataGridView")));
             }
             finally
             {

@@ -20,7 +20,9 @@ namespace Tests
         public static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
 
         /// <summary>Runs an event handler that has no Perform method (link labels, the tray icon).</summary>
-        public static void Raise(object o, string handler) { o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, null }); }
+        public static void Raise(object o, string handler) { Call(o, handler, null, null); }
+        /// <summary>Runs a private method, such as one step of a button's handler.</summary>
+        public static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
         public static void Click(object form, string field)
         {
             ToolStripItem item = Get<ToolStripItem>(form, field);

@@ -237,8 +237,11 @@ namespace 黒板係 {
             XmlSerializer serializer = new XmlSerializer( typeof( Settings ) );
             TextReader reader = new StreamReader( _filename );
 
-            p = (Settings)serializer.Deserialize( reader );
-            reader.Close();
+            try {
+                p = (Settings)serializer.Deserialize( reader );
+            } finally {
+                reader.Close();
+            }
 
             return p;
         }
