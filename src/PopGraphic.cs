@@ -91,9 +91,8 @@ namespace 黒板係
 
         private void Popup_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the same instance can be shown again after the next
-            // SetAll.
-            // When the owner or the application closes, the close goes on.
+            // Closing by the user only hides the form, so the same instance can be shown again
+            // after the next SetAll. When the owner or the application closes, the close goes on.
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;

@@ -2,8 +2,8 @@
  * Shows a small always-on-top notice near the lower right of the primary screen's working area,
  * with one or two link labels giving counts of new assignments and assessments. SetAll fills the
  * labels, resizes the window to fit and places it again. A link click hides the notice and brings
- * the owning Main window forward on the matching tab. Closing only hides the notice, so one
- * instance can be reused.
+ * the owning Main window forward on the matching tab. Closing by the user only hides the notice,
+ * so one instance can be reused.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -110,9 +110,8 @@ namespace 黒板係
 
         private void Popup_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding instead keeps the form and its labels alive for the
-            // next SetAll.
-            // When the owner or the application closes, the close goes on.
+            // Cancelling the user's close and hiding instead keeps the form and its labels alive
+            // for the next SetAll. When the owner or the application closes, the close goes on.
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
