@@ -59,8 +59,11 @@ namespace 黒板係 {
             XmlSerializer serializer = new XmlSerializer(typeof(Position));
             TextReader reader = new StreamReader(_filename);
 
-            p = (Position)serializer.Deserialize(reader);
-            reader.Close();
+            try {
+                p = (Position)serializer.Deserialize(reader);
+            } finally {
+                reader.Close();
+            }
 
             return p;
         }
