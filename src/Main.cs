@@ -139,12 +139,10 @@ namespace 黒板係
 
 
             //課題・アセスメントNullの場合デフォ画像を表示しない
-            DataGridViewImageColumn Kadai_image = (DataGridViewImageColumn)Kadai_dataGridView.Columns["Kadai_icon"];
-            DataGridViewImageColumn Assesment_image = (DataGridViewImageColumn)Assesment_dataGridView.Columns["Assesment_icon"];
             // With a null NullValue, rows that are not new show an empty icon cell instead of the
             // column's default image.
-            Kadai_image.DefaultCellStyle.NullValue = null;
-            Assesment_image.DefaultCellStyle.NullValue = null;
+            Kadai_icon.DefaultCellStyle.NullValue = null;
+            Assesment_icon.DefaultCellStyle.NullValue = null;
 
             //ZOOM表示
             Kadai_icon.ImageLayout = DataGridViewImageCellLayout.Zoom;
@@ -315,7 +313,7 @@ namespace 黒板係
             HTMLParser.Parser.Flag flag = new HTMLParser.Parser.Flag();
 
             string isNew1, isNew2, isNew3, isNew4, isNew5;
-            int exalacCourseNumber = 0;
+            int flaggedCourseNumber = 0;
 
             // Any failure while fetching or parsing shows an error, disposes the helper forms and
             // restarts the whole application.
@@ -340,12 +338,12 @@ namespace 黒板係
                         isNew4 = (flag.FLAG_REPORT) ? "新着あり" : "";
                         isNew5 = (flag.FLAG_DISCUSSION) ? "新着あり" : "";
 
-                        exalacCourseNumber++;
+                        flaggedCourseNumber++;
                         status_dataGridView.Rows.Add(crs.strCourseName, isNew1, isNew2, isNew3, isNew4, isNew5);
                     }
 
                 }
-                status_tabPage.Text = "新着アイコン情報 - " + exalacCourseNumber;
+                status_tabPage.Text = "新着アイコン情報 - " + flaggedCourseNumber;
             }
             catch
             {
@@ -395,7 +393,7 @@ namespace 黒板係
                 Kadai_max_label.Text = "/ " + ps.GetCourseNumber();
 
                 //URL URL格納変数
-                string add;
+                string address;
 
                 //内容格納変数
                 string naiyou;
@@ -412,10 +410,10 @@ namespace 黒板係
                     Kadai_now_label.Text = i.ToString();
 
                     //該当コースのURLを生成 bbに関してはKADAIを渡す
-                    add = l.CourseAddress(crs, KADAI);
+                    address = l.CourseAddress(crs, KADAI);
 
                     //該当コースの課題一覧画面に移動
-                    wb.Navigate(add);
+                    wb.Navigate(address);
                     do
                     {
                         Application.DoEvents();
@@ -430,10 +428,10 @@ namespace 黒板係
                         art = ps.GetArticle(j);
                         
                         //期限情報取得
-                        TimeSpan key = art.dtEnd - DateTime.Now;
+                        TimeSpan remaining = art.dtEnd - DateTime.Now;
 
                         //新着のみ表示時処理
-                        if (!settings.CheckNewOnlyFlag || key.Days >= 0)
+                        if (!settings.CheckNewOnlyFlag || remaining.Days >= 0)
                         {
                             //内容が無し時処理
                             naiyou = art.strDescription;
@@ -470,11 +468,11 @@ namespace 黒板係
                             // Salmon marks items due within the day or overdue, for example Days 0
                             // or -3. Orange marks items due in 1 to 2 days. Later items keep the
                             // default colour.
-                            if (key.Days <= 0)
+                            if (remaining.Days <= 0)
                             {
                                 Kadai_dataGridView.Rows[row].DefaultCellStyle.BackColor = Color.Salmon;
                             }
-                            else if (key.Days <= 2)
+                            else if (remaining.Days <= 2)
                             {
                                 Kadai_dataGridView.Rows[row].DefaultCellStyle.BackColor = Color.Orange;
                             }
@@ -535,7 +533,7 @@ namespace 黒板係
 
                 Assesment_max_label.Text = "/ " + ps.GetCourseNumber();
 
-                string add;
+                string address;
 
 
                 for (int i = 0; i < ps.GetCourseNumber(); i++)
@@ -544,8 +542,8 @@ namespace 黒板係
                     Assesment_name_label.Text = crs.strCourseName;
                     Assesment_now_label.Text = i.ToString();
 
-                    add = l.CourseAddress(crs, ASSESMENT);
-                    wb.Navigate(add);
+                    address = l.CourseAddress(crs, ASSESMENT);
+                    wb.Navigate(address);
                     do
                     {
                         Application.DoEvents();
@@ -559,7 +557,7 @@ namespace 黒板係
                         art = ps.GetArticle(j);
 
                         //期限情報取得
-                         TimeSpan key = art.dtEnd - DateTime.Now;
+                         TimeSpan remaining = art.dtEnd - DateTime.Now;
 
 
                         //リンク付き全表示またはリンク付きBOLD
@@ -593,11 +591,11 @@ namespace 黒板係
                                     //行の強調
                                     int row = Assesment_dataGridView.RowCount - 1;
 
-                                    if (key.Days <= 0)
+                                    if (remaining.Days <= 0)
                                     {
                                         Assesment_dataGridView.Rows[row].DefaultCellStyle.BackColor = Color.Salmon;
                                     }
-                                    else if (key.Days <= 2)
+                                    else if (remaining.Days <= 2)
                                     {
                                         Assesment_dataGridView.Rows[row].DefaultCellStyle.BackColor = Color.Orange;
                                     }
