@@ -99,12 +99,12 @@ namespace 黒板係
                 // Must be saved before SendMail, which reloads settings from storage and would
                 // otherwise not see this recipient and text.
                 Msetting.Save_Mailsettings(Msetting);
-                bool msg = SendMail(false); //メール送信
-                if (msg)
+                bool sent = SendMail(false); //メール送信
+                if (sent)
                 {
                     MessageBox.Show("テストメールを送信しました。\r\n受信できたか確認してください。", "テストメール送信完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                return msg;
+                return sent;
             }
             else
             {

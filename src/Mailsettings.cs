@@ -119,9 +119,9 @@ namespace 黒板係
             MemoryStream ms = new MemoryStream();
 
             //DES暗号化オブジェクトを作成
-            ICryptoTransform desdecrypt = des.CreateEncryptor();
+            ICryptoTransform desencrypt = des.CreateEncryptor();
             //書き込み用のCryptoStreamを作成
-            CryptoStream cs = new CryptoStream(ms, desdecrypt, CryptoStreamMode.Write);
+            CryptoStream cs = new CryptoStream(ms, desencrypt, CryptoStreamMode.Write);
             //書き込む
             cs.Write(bytesIn, 0, bytesIn.Length);
             //最後までストリームに暗号化して書き込む
