@@ -33,7 +33,7 @@ namespace 黒板係
             this.back_toolStripButton = new System.Windows.Forms.ToolStripButton();
             this.top_most_toolStripButton = new System.Windows.Forms.ToolStripButton();
             this.Hide_toolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.Kadai_total_linkLabel3 = new System.Windows.Forms.LinkLabel();
+            this.Kadai_total_linkLabel = new System.Windows.Forms.LinkLabel();
             this.Assesment_total_linkLabel = new System.Windows.Forms.LinkLabel();
             this.Kadai_bold_linkLabel = new System.Windows.Forms.LinkLabel();
             this.Assesment_bold_linkLabel = new System.Windows.Forms.LinkLabel();
@@ -193,16 +193,16 @@ namespace 黒板係
             this.Hide_toolStripButton.Text = "タスクトレイに格納";
             this.Hide_toolStripButton.Click += new System.EventHandler(this.Hide_toolStripButton_Click);
             // 
-            // Kadai_total_linkLabel3
+            // Kadai_total_linkLabel
             // 
-            this.Kadai_total_linkLabel3.AutoSize = true;
-            this.Kadai_total_linkLabel3.Location = new System.Drawing.Point(3, 6);
-            this.Kadai_total_linkLabel3.Name = "Kadai_total_linkLabel3";
-            this.Kadai_total_linkLabel3.Size = new System.Drawing.Size(29, 12);
-            this.Kadai_total_linkLabel3.TabIndex = 0;
-            this.Kadai_total_linkLabel3.TabStop = true;
-            this.Kadai_total_linkLabel3.Text = "全件";
-            this.Kadai_total_linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Kadai_linkLabel_LinkClicked);
+            this.Kadai_total_linkLabel.AutoSize = true;
+            this.Kadai_total_linkLabel.Location = new System.Drawing.Point(3, 6);
+            this.Kadai_total_linkLabel.Name = "Kadai_total_linkLabel";
+            this.Kadai_total_linkLabel.Size = new System.Drawing.Size(29, 12);
+            this.Kadai_total_linkLabel.TabIndex = 0;
+            this.Kadai_total_linkLabel.TabStop = true;
+            this.Kadai_total_linkLabel.Text = "全件";
+            this.Kadai_total_linkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Kadai_linkLabel_LinkClicked);
             // 
             // Assesment_total_linkLabel
             // 
@@ -255,7 +255,7 @@ namespace 黒板係
             // 
             // Kadai_panel
             // 
-            this.Kadai_panel.Controls.Add(this.Kadai_total_linkLabel3);
+            this.Kadai_panel.Controls.Add(this.Kadai_total_linkLabel);
             this.Kadai_panel.Controls.Add(this.Kadai_bold_linkLabel);
             this.Kadai_panel.Location = new System.Drawing.Point(79, 29);
             this.Kadai_panel.Name = "Kadai_panel";
@@ -311,7 +311,7 @@ namespace 黒板係
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton reflesh_toolStripButton;
         private System.Windows.Forms.ToolStripButton back_toolStripButton;
-        public System.Windows.Forms.LinkLabel Kadai_total_linkLabel3;
+        public System.Windows.Forms.LinkLabel Kadai_total_linkLabel;
         public System.Windows.Forms.LinkLabel Assesment_total_linkLabel;
         public System.Windows.Forms.LinkLabel Kadai_bold_linkLabel;
         public System.Windows.Forms.LinkLabel Assesment_bold_linkLabel;

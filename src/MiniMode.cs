@@ -24,8 +24,7 @@ namespace 黒板係
             // 1920x1040 working area gives (1750, 880).
             int this_x;
             int this_y;
-            Rectangle r = Screen.PrimaryScreen.WorkingArea;
-            this_x = r.Right - this_width;
+            this_x = Screen.PrimaryScreen.WorkingArea.Right - this_width;
             this_y = Screen.PrimaryScreen.WorkingArea.Bottom - this_height;
             this.Location = new System.Drawing.Point(this_x, this_y);
             InitializeComponent();
@@ -52,7 +51,7 @@ namespace 黒板係
         /// </summary>
         public void setText(int kadai_total, int kadai_bold, int Assesment_total, int Assesment_bold)
         {
-            Kadai_total_linkLabel3.Text = "全" + kadai_total + "件";
+            Kadai_total_linkLabel.Text = "全" + kadai_total + "件";
             Kadai_bold_linkLabel.Text = "未確認: " + kadai_bold + " 件";
             Assesment_total_linkLabel.Text = "全" + Assesment_total + "件";
             Assesment_bold_linkLabel.Text = "未確認: " + Assesment_bold + " 件";

@@ -163,13 +163,13 @@ namespace Tests
                 Assert.IsTrue(main.mini.Visible);
                 Assert.IsFalse(main.Visible);
                 Assert.IsTrue(main.mini.notifyIcon1.Visible && !main.notifyIcon1.Visible);
-                Assert.AreEqual("全2件", main.mini.Kadai_total_linkLabel3.Text);
+                Assert.AreEqual("全2件", main.mini.Kadai_total_linkLabel.Text);
                 Assert.AreEqual("未確認: 1 件", main.mini.Kadai_bold_linkLabel.Text);
                 Assert.AreEqual("全1件", main.mini.Assesment_total_linkLabel.Text);
 
                 File.AppendAllText(dataFile, "kadai | C101 | レポート3 | 2026/12/01 09:00 | 2099/01/01 09:00 | 追加 | unread\n");
                 UI.Click(main.mini, "reflesh_toolStripButton");
-                Assert.AreEqual("全3件", main.mini.Kadai_total_linkLabel3.Text);
+                Assert.AreEqual("全3件", main.mini.Kadai_total_linkLabel.Text);
                 Assert.AreEqual("未確認: 2 件", main.mini.Kadai_bold_linkLabel.Text);
 
                 UI.Raise(main.mini, "Assesment_linkLabel_LinkClicked");
