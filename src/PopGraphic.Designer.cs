@@ -82,7 +82,7 @@ namespace 黒板係
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "黒板係 - 新着通知";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Popup_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PopGraphic_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -89,7 +89,7 @@ namespace 黒板係
 
         }
 
-        private void Popup_FormClosing(object sender, FormClosingEventArgs e)
+        private void PopGraphic_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing by the user only hides the form, so the same instance can be shown again
             // after the next SetAll. When the owner or the application closes, the close goes on.
@@ -110,10 +110,9 @@ namespace 黒板係
 
             if (m.Msg == WM_SYSCOMMAND)
             {
-                IntPtr sysCommand = m.WParam;
                 // The low four bits of a system command value are masked off before comparing;
                 // minimize and maximize are then dropped by returning without calling the base.
-                switch (sysCommand.ToInt32() & 0xFFF0)
+                switch (m.WParam.ToInt32() & 0xFFF0)
                 {
                     case SC_MINIMIZE:
                     case SC_MAXIMIZE:

@@ -94,7 +94,7 @@ namespace Tests
                 foreach (Form popup in new Form[] { main.pop, main.popgra })
                 {
                     FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
-                    UI.Call(popup, "Popup_FormClosing", null, exit);
+                    UI.Call(popup, popup.Name + "_FormClosing", null, exit);
                     Assert.IsFalse(exit.Cancel);
                 }
             }
