@@ -150,7 +150,7 @@ namespace 黒板係
             }
             // The control only accepts values from 5 to 60. A stored value outside that range
             // throws ArgumentOutOfRangeException, and the load-failure message is shown.
-            reflesh_numericUpDown.Value = (decimal)settings.Reflesh;
+            reflesh_numericUpDown.Value = settings.Reflesh;
 
             if (settings.TaskFlag == true)
             {

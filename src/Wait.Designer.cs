@@ -30,7 +30,7 @@ namespace 黒板係 {
         {
             get
             {
-                return System.Reflection.Assembly.GetExecutingAssembly().GetName().Name.ToString();
+                return System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
             }
         }
 
@@ -50,7 +50,7 @@ namespace 黒板係 {
         }
 
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources_ = new System.ComponentModel.ComponentResourceManager(typeof(Wait));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Wait));
             this.title_label = new Label();
             this.label2 = new Label();
             this.progress_panel = new Panel();
@@ -158,7 +158,7 @@ namespace 黒板係 {
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources_.GetObject("pictureBox1.Image")));
+            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
             this.pictureBox1.Location = new System.Drawing.Point(11, 24);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(67, 120);
@@ -174,7 +174,7 @@ namespace 黒板係 {
             this.ClientSize = new System.Drawing.Size(292, 267);
             this.Controls.Add(form_panel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Icon = ((System.Drawing.Icon)(resources_.GetObject("$this.Icon")));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Wait";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
