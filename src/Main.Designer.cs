@@ -168,7 +168,7 @@ namespace 黒板係
             this.隠すHToolStripMenuItem.Name = "隠すHToolStripMenuItem";
             this.隠すHToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
             this.隠すHToolStripMenuItem.Text = "隠す(&H)";
-            this.隠すHToolStripMenuItem.Click += new System.EventHandler(this.隠すAToolStripMenuItem1_Click);
+            this.隠すHToolStripMenuItem.Click += new System.EventHandler(this.隠すHToolStripMenuItem_Click);
             // 
             // 終了AToolStripMenuItem
             // 
@@ -767,7 +767,7 @@ namespace 黒板係
             this.元のサイズに戻すRToolStripMenuItem.Name = "元のサイズに戻すRToolStripMenuItem";
             this.元のサイズに戻すRToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
             this.元のサイズに戻すRToolStripMenuItem.Text = "元のサイズに戻す(&R)";
-            this.元のサイズに戻すRToolStripMenuItem.Click += new System.EventHandler(this.元に戻すBToolStripMenuItem_Click);
+            this.元のサイズに戻すRToolStripMenuItem.Click += new System.EventHandler(this.元のサイズに戻すRToolStripMenuItem_Click);
             // 
             // 更新RToolStripMenuItem
             // 
@@ -781,7 +781,7 @@ namespace 黒板係
             this.終了XToolStripMenuItem.Name = "終了XToolStripMenuItem";
             this.終了XToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
             this.終了XToolStripMenuItem.Text = "終了(&X)";
-            this.終了XToolStripMenuItem.Click += new System.EventHandler(this.終了BToolStripMenuItem_Click);
+            this.終了XToolStripMenuItem.Click += new System.EventHandler(this.終了XToolStripMenuItem_Click);
             // 
             // Main
             // 

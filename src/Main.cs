@@ -927,7 +927,7 @@ namespace 黒板係
         }
 
         //隠す
-        private void 隠すAToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 隠すHToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Hide();
         }
@@ -1040,7 +1040,7 @@ namespace 黒板係
         }
 
         //常駐から戻る
-        private void 元に戻すBToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 元のサイズに戻すRToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.Enabled)
             {
@@ -1073,7 +1073,7 @@ namespace 黒板係
         }
 
         //終了
-        private void 終了BToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 終了XToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.Enabled)
             {
