@@ -92,7 +92,7 @@ namespace 黒板係 {
             get { return _refleshflag; }
             set { _refleshflag = value; }
         }
-        public int Reflesh // 自動更新秒数
+        public int Reflesh // 自動更新間隔 (分)
         {
             get { return _reflesh; }
             set { _reflesh = value; }
